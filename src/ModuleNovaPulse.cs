@@ -30,13 +30,13 @@ namespace PrideZo.Pulse
             // Peak offsets off-time: base 200 at duty 0.4 gives 500, averaging 200.
             eng.maxThrust = baseMax / d;
 
-            if (!eng.EngineIgnited || ((ModuleEngines)eng).flameout) { eng.thrustPercentage = 100f; return; }
+            if (!eng.EngineIgnited || eng.flameout) { eng.thrustPercentage = 100f; return; }
 
             // 600 per minute gives a 0.1 s period; the floor of 1 avoids dividing by zero.
             var period = 60.0 / Mathf.Max(1f, pulsesPerMinute);
             var tPhase = Planetarium.GetUniversalTime() % period;
             var phase  = tPhase / period;
-            ((ModuleEngines)eng).thrustPercentage = phase < d ? 100f : 0f;
+            eng.thrustPercentage = phase < d ? 100f : 0f;
         }
     }
 }
